@@ -167,9 +167,12 @@ namespace PelteLix
             return ("geo:" + latitude + "," + longitude);
         }
 
+        /// <summary>
+        /// Lines are joined with "\n" and the dates are written "yyyyMMddTHHmmss".
+        /// </summary>
         public string Event(string EventName, DateTime DtStart, DateTime DtEnd)
         {
-            return new System.Text.StringBuilder().ToString();
+            return string.Join("\n", "BEGIN:VEVENT", "SUMMARY:" + EventName, "DTSTART:" + DtStart.ToString("yyyyMMddTHHmmss"), "DTEND:" + DtEnd.ToString("yyyyMMddTHHmmss"), "END:VEVENT");
         }
     }
 }

@@ -158,7 +158,13 @@ namespace PelteLix
                                                                     paramQR.Count() > 9 ? paramQR[9] : string.Empty);
                         break;
                     case typeEncodageMessage.tel:
-                        valueToEncode = (new EncoderFormat()).Tel(paramQR[1]);
+                        valueToEncode = (new EncoderFormat()).Tel(paramQR[2]);
+                        break;
+                    case typeEncodageMessage.sms:
+                        valueToEncode = (new EncoderFormat()).SMSTO(paramQR[2], paramQR[3]);
+                        break;
+                    case typeEncodageMessage.calendar_event:
+                        valueToEncode = (new EncoderFormat()).Event(paramQR[2], Convert.ToDateTime(paramQR[3]), Convert.ToDateTime(paramQR[4]));
                         break;
                     case typeEncodageMessage.mailto:
                         // The mailto form takes fields 2 to 6, with missing ones treated as empty.
@@ -169,6 +175,7 @@ namespace PelteLix
                                         paramQR.Count() > 6 ? paramQR[6] : string.Empty);
                         break;
                     case typeEncodageMessage.geolocalisation:
+                        valueToEncode = (new EncoderFormat()).Geolocalisation(paramQR[2], paramQR[3]);
                         break;
                 }
                 // Field 1 is the output file name unless automatic naming is on.
@@ -181,11 +188,11 @@ namespace PelteLix
                      qrFileName = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + rowNum.ToString() + ".png";
                 }
                 // When a destination folder is set, only the last backslash-separated segment of
-                // the name is kept. For example, "sous\qr.png" becomes destination + "\qr.png".
+                // the name is kept. For example, "sous\qr.png" becomes "qr.png" inside the destination.
                 if (!string.IsNullOrEmpty(this.RepertoireDestination))
                 {
                     string[] localPath= qrFileName.Split('\\');
-                    qrFileName = this.RepertoireDestination + "\\" + localPath[localPath.Count() - 1];
+                    qrFileName = Path.Combine(this.RepertoireDestination, localPath[localPath.Count() - 1]);
                 }
                 return EncoderMessage(valueToEncode, p, qrFileName);
             }

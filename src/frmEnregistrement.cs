@@ -70,8 +70,7 @@ namespace PelteLix
                 // "AB-CD-EF".
                 string key = this.textBox1.Text + "-" + this.textBox3.Text + "-" + this.textBox4.Text;
                 key = EncryptionActivationTELVALIX.EncodeKey(key);
-                // Comes from the process environment. If the variable is absent, ToString throws.
-                string idOrdinateur = Environment.GetEnvironmentVariables(EnvironmentVariableTarget.Process)["COMPUTERNAME"].ToString();
+                string idOrdinateur = Environment.MachineName;
                 try
                 {
                     string encodedId = EncryptionActivationTELVALIX.Encode(idOrdinateur);

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PelteLix
+{
+    public class frmResultat : Form
+    {
+    }
+}

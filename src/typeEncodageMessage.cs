@@ -1,0 +1,15 @@
+namespace PelteLix
+{
+    public enum typeEncodageMessage
+    {
+        url,
+        message,
+        vcard,
+        mecard,
+        calendar_event,
+        tel,
+        sms,
+        mailto,
+        geolocalisation
+    }
+}
