@@ -7,7 +7,7 @@ HelloWorld gives "Hello World"; registerSoft always answers false, so no key is 
 """
 import sys
 import xml.etree.ElementTree as ET
-from http.server import BaseHTTPRequestHandler, HTTPServer
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 SOAP = "http://schemas.xmlsoap.org/soap/envelope/"
 TEMPURI = "http://tempuri.org/"
@@ -15,6 +15,9 @@ ANSWERS = {"HelloWorld": "Hello World", "registerSoft": "false"}
 
 
 class Handler(BaseHTTPRequestHandler):
+    # HTTP/1.1, so that "Expect: 100-continue" gets its interim answer and kept-alive connections work.
+    protocol_version = "HTTP/1.1"
+
     def do_POST(self):
         body = self.rfile.read(int(self.headers.get("Content-Length", 0)))
         try:
@@ -37,4 +40,4 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 8733
-    HTTPServer(("127.0.0.1", port), Handler).serve_forever()
+    ThreadingHTTPServer(("127.0.0.1", port), Handler).serve_forever()
