@@ -83,9 +83,9 @@ namespace PelteLix
             {
                 vcard[0] = vcard[0] + "EMAIL;TYPE=PREF,INTERNET:" + Email + "\n";
             }
-            if (!string.IsNullOrEmpty(DateTime.Now.ToString("yyyyMMddTHHmmssZ")))
+            if (!string.IsNullOrEmpty(DateTime.UtcNow.ToString("yyyyMMddTHHmmssZ")))
             {
-                vcard[0] = vcard[0] + "REV:" + DateTime.Now.ToString("yyyyMMddTHHmmssZ") + "\n";
+                vcard[0] = vcard[0] + "REV:" + DateTime.UtcNow.ToString("yyyyMMddTHHmmssZ") + "\n";
             }
             if (!string.IsNullOrEmpty(Adress))
             {

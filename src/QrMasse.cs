@@ -299,8 +299,11 @@ namespace PelteLix
                                     {
                                         //recréer le QR avec fond blanc pour test decode
                                         encoder._incrustedImage = null;
-                                        BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(encoder.Encode(Encoding_Message) as Bitmap);
-                                        decoder.Decode(BitmapDecode, System.Text.Encoding.ASCII);
+                                        using (Bitmap imgTest = encoder.Encode(Encoding_Message) as Bitmap)
+                                        {
+                                            BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(imgTest);
+                                            decoder.Decode(BitmapDecode, System.Text.Encoding.ASCII);
+                                        }
                                     }
                                     catch { throw new Exception(); }
                                 }
@@ -317,9 +320,11 @@ namespace PelteLix
                             // Once this point is reached, the image is discarded. Whatever the
                             // ASCII decode below returns, nothing is saved and the line counts as
                             // a failure.
+                            img.Dispose();
                             img = null;
                             encoder._incrustedImage = null;
-                            BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(encoder.Encode(Encoding_Message) as Bitmap);
+                            Bitmap imgTest = encoder.Encode(Encoding_Message) as Bitmap;
+                            BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(imgTest);
                             try
                             {
                                 //Test 2 (si le encodage utilisé n'a pas permis de décoder, on tente de décoder en ASCII
@@ -328,6 +333,7 @@ namespace PelteLix
                                 decoder.Decode(BitmapDecode, System.Text.Encoding.ASCII);
                             }
                             catch { }
+                            imgTest.Dispose();
                         }
                     }
                     catch (Exception)
@@ -339,6 +345,7 @@ namespace PelteLix
                 if (img != null)
                 {
                     img.Save(qrfileName);
+                    img.Dispose();
                     return true;
                 }
             }

@@ -32,8 +32,12 @@ namespace PelteLix
                 _textRectangle.X = (_textRectangle.X + 8);
                 _textRectangle.Width = _tSize.Width;
                 _textRectangle.Height = _tSize.Height;
-                e.Graphics.FillRectangle(new SolidBrush(this.BackColor), _textRectangle);
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), _textRectangle);
+                using (SolidBrush _fond = new SolidBrush(this.BackColor))
+                using (SolidBrush _texte = new SolidBrush(this.ForeColor))
+                {
+                    e.Graphics.FillRectangle(_fond, _textRectangle);
+                    e.Graphics.DrawString(this.Text, this.Font, _texte, _textRectangle);
+                }
             }
             else
             {
@@ -49,8 +53,12 @@ namespace PelteLix
                 _textRectangle.X = (_textRectangle.X + 8);
                 _textRectangle.Width = _tSize.Width;
                 _textRectangle.Height = _tSize.Height;
-                e.Graphics.FillRectangle(new SolidBrush(this.BackColor), _textRectangle);
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(Color.Gray), _textRectangle);
+                using (SolidBrush _fond = new SolidBrush(this.BackColor))
+                using (SolidBrush _texte = new SolidBrush(Color.Gray))
+                {
+                    e.Graphics.FillRectangle(_fond, _textRectangle);
+                    e.Graphics.DrawString(this.Text, this.Font, _texte, _textRectangle);
+                }
             }
         }
 
