@@ -122,8 +122,10 @@ namespace QRCode.Codec
                 }
                 if (avecLegende)
                 {
-                    StringFormat centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                    g.DrawString(QRSignatureMessage, police, code, new RectangleF(0, cote, cote, hauteurLegende), centre);
+                    using (StringFormat centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                    {
+                        g.DrawString(QRSignatureMessage, police, code, new RectangleF(0, cote, cote, hauteurLegende), centre);
+                    }
                 }
             }
             police.Dispose();
