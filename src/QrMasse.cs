@@ -210,7 +210,6 @@ namespace PelteLix
         /// </summary>
         private bool EncoderMessage(string TextToEncode, preferences p, string qrfileName)
         {
-            bool isDegrade2 = p.degrade;
             // Perceived brightness uses integer weights of 30/59/11 percent. White (255,255,255)
             // gives 255*100/100 = 255, and black gives 0.
             int bright1 = (p.fond1.R * 30 + p.fond1.G * 59 + p.fond1.B * 11) / 100;
@@ -222,8 +221,6 @@ namespace PelteLix
             // the test off, the contrast check is skipped entirely.
             if ((bright1 > bright3 && bright2 > bright3 && !p.InverseColor) | (bright1 < bright3 && bright2 < bright3 && p.InverseColor) || !p.chkTest)
             {
-                string encodeValue = TextToEncode;
-
                 QRCode.Codec.QRCodeEncoder encoder = new QRCode.Codec.QRCodeEncoder();
                 encoder.QRCodeEncodeMode = p.encoding;
                 encoder.QRCodeErrorCorrect = p.correction;
@@ -235,15 +232,12 @@ namespace PelteLix
                 System.Drawing.Image img;
                 try
                 {
-                    int Size = p.Size;
-                    int BorderSize = p.borderSize;
-
-                    encoder.QRCodeScale = Size;
-                    encoder.QRCodeBorderSize = BorderSize;
+                    encoder.QRCodeScale = p.Size;
+                    encoder.QRCodeBorderSize = p.borderSize;
                     encoder.QRCodeBackgroundColor1 = p.fond1;
                     // Without a gradient, both background colours are the same, so the result is a
                     // flat background.
-                    encoder.QRCodeBackgroundColor2 = isDegrade2 ? p.fond2 : p.fond1;
+                    encoder.QRCodeBackgroundColor2 = p.degrade ? p.fond2 : p.fond1;
                     encoder.QRCodeBackgroundGradientAngle = p.AngleDegrade;
                     encoder.QRCodeForegroundColor = p.foreColor;
                     encoder.QRInverseColors = p.InverseColor;
@@ -266,8 +260,7 @@ namespace PelteLix
                 {
                 }
 
-                String Encoding_Message = encodeValue;
-                img = encoder.Encode(Encoding_Message);
+                img = encoder.Encode(TextToEncode);
 
                 //Test Decode
                 if (p.chkTest)
@@ -299,7 +292,7 @@ namespace PelteLix
                                     {
                                         //recréer le QR avec fond blanc pour test decode
                                         encoder._incrustedImage = null;
-                                        using (Bitmap imgTest = encoder.Encode(Encoding_Message) as Bitmap)
+                                        using (Bitmap imgTest = encoder.Encode(TextToEncode) as Bitmap)
                                         {
                                             BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(imgTest);
                                             decoder.Decode(BitmapDecode, System.Text.Encoding.ASCII);
@@ -323,7 +316,7 @@ namespace PelteLix
                             img.Dispose();
                             img = null;
                             encoder._incrustedImage = null;
-                            Bitmap imgTest = encoder.Encode(Encoding_Message) as Bitmap;
+                            Bitmap imgTest = encoder.Encode(TextToEncode) as Bitmap;
                             BitmapDecode = new QRCode.Codec.Data.QRCodeBitmapImage(imgTest);
                             try
                             {
