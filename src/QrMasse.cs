@@ -362,43 +362,25 @@ namespace PelteLix
             p = new preferences();
             // These defaults are scale 2, border 3, black on white, byte mode, correction level H,
             // ISO-8859-1, a 50x50 logo and no gradient.
-            int _Size = 2;                      //Taille du QR code
-            int _BorderSize = 3;                //Taille de la bordure 
-            bool _isdegrade = false;            // Dégradée
-            Color _fond1 = System.Drawing.Color.White; //Couleur 1 de fond
-            Color _fond2 = System.Drawing.Color.White; //Couleur 2 de fond
-            Color _foreColor = System.Drawing.Color.Black; //Couleur du QRCode
-            bool _chkTest = false;
-            int _scale = 2;
-            QRCode.Codec.QRCodeEncoder.ENCODE_MODE _encoding = QRCode.Codec.QRCodeEncoder.ENCODE_MODE.BYTE;
-            QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION _correction = QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION.H;
-            string _CharacterSet = "ISO-8859-1";
-            Image _logo = null;
-            int _logoWidth = 50;
-            int _logoHeight = 50;
+            p.Size = 2;                         //Taille du QR code
+            p.borderSize = 3;                   //Taille de la bordure 
+            p.degrade = false;                  // Dégradée
+            p.fond1 = System.Drawing.Color.White; //Couleur 1 de fond
+            p.fond2 = System.Drawing.Color.White; //Couleur 2 de fond
+            p.foreColor = System.Drawing.Color.Black; //Couleur du QRCode
+            p.chkTest = false;
+            p.scale = 2;
+            p.encoding = QRCode.Codec.QRCodeEncoder.ENCODE_MODE.BYTE;
+            p.correction = QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION.H;
+            p.CharacterSet = "ISO-8859-1";
+            p.logo = null;
+            p.logoWidth = 50;
+            p.logoHeight = 50;
 
-            string _Legende = "by Example Studio";
-            int _AngleDegrade = 0;
-            bool _Inverse = false;
-            int _version = 0;
-            p.borderSize = _BorderSize;
-            p.degrade = _isdegrade;
-            p.fond1 = _fond1;
-            p.fond2 = _fond2;
-            p.foreColor = _foreColor;
-            p.chkTest = _chkTest;
-            p.encoding = _encoding;
-            p.correction = _correction;
-            p.CharacterSet = _CharacterSet;
-            p.logo = _logo;
-            p.logoWidth = _logoWidth;
-            p.logoHeight = _logoHeight;
-            p.Size = _Size;
-            p.scale = _scale;
-            p.Legende = _Legende;
-            p.AngleDegrade = _AngleDegrade;
-            p.InverseColor = _Inverse;
-            p.version = _version;
+            p.Legende = "by Example Studio";
+            p.AngleDegrade = 0;
+            p.InverseColor = false;
+            p.version = 0;
             // The object is marked initialised before the settings are read, so a setting that
             // fails to load simply keeps its default.
             p.isInitialise = true;
@@ -451,10 +433,9 @@ namespace PelteLix
 
                     try
                     {
-                        string isimg = config.AppSettings.Settings["logo_image"].Value;
                         // The logo is loaded from the file path stored in the setting. A missing
                         // or unreadable file leaves no logo.
-                        p.logo = new Bitmap(isimg);
+                        p.logo = new Bitmap(config.AppSettings.Settings["logo_image"].Value);
                     }
                     catch
                     {
