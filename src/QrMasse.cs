@@ -52,38 +52,38 @@ namespace PelteLix
                 {
                     isProcessOk = false;
                     i += 1;
-                    string[] ss = line.Split(';');
+                    string[] paramQR = line.Split(';');
                     // A line needs at least a type and one more field. Otherwise it is counted in
                     // i but never produces an image.
-                    if (ss.Count()>1)
-                        switch (ss[0].ToLower())
+                    if (paramQR.Count()>1)
+                        switch (paramQR[0].ToLower())
                         {
                             case "url":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.url, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.url, paramQR, i);
                                 break;
                             case "message":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.message, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.message, paramQR, i);
                                 break;
                             case "vcard":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.vcard, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.vcard, paramQR, i);
                                 break;
                             case "mecard":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.mecard, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.mecard, paramQR, i);
                                 break;
                             case "calendar_event":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.calendar_event, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.calendar_event, paramQR, i);
                                 break;
                             case "tel":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.tel, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.tel, paramQR, i);
                                 break;
                             case "sms":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.sms, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.sms, paramQR, i);
                                 break;
                             case "mailto":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.mailto, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.mailto, paramQR, i);
                                 break;
                             case "geolocalisation":
-                                isProcessOk = GenererQRCode(typeEncodageMessage.geolocalisation, ss, i);
+                                isProcessOk = GenererQRCode(typeEncodageMessage.geolocalisation, paramQR, i);
                                 break;
                         }
                     // Only lines whose image was actually saved are counted as successes.
@@ -113,8 +113,8 @@ namespace PelteLix
         private bool GenererQRCode(typeEncodageMessage lTypeEncode, string[] paramQR, int rowNum)
         {
             preferences p;
-            // Preferences are fetched for every line. After the first initialised set exists, the
-            // same object is reused.
+            // Preferences are fetched for every line: the initialised ones given to the constructor,
+            // or else the defaults and settings, loaded again each time.
             LoadPreferences(out p);
             string valueToEncode = string.Empty;
 
