@@ -14,40 +14,40 @@ namespace PelteLix
         /// </summary>
         public string MeCard(string Name, string Adress, string Tel1, string Tel2, string Tel3, string Tel4, string Email, string Url)
         {
-            string[] array = new string[] { "MECARD:" };
+            string[] mecard = new string[] { "MECARD:" };
             if (!string.IsNullOrEmpty(Name))
             {
-                array[0] = array[0] + "N:" + Name + ";";
+                mecard[0] = mecard[0] + "N:" + Name + ";";
             }
             if (!string.IsNullOrEmpty(Adress))
             {
-                array[0] = array[0] + "ADR:" + Adress + ";";
+                mecard[0] = mecard[0] + "ADR:" + Adress + ";";
             }
             if (!string.IsNullOrEmpty(Tel1))
             {
-                array[0] = array[0] + "TEL:" + Tel1 + ";";
+                mecard[0] = mecard[0] + "TEL:" + Tel1 + ";";
             }
             if (!string.IsNullOrEmpty(Tel2))
             {
-                array[0] = array[0] + "TEL:" + Tel2 + ";";
+                mecard[0] = mecard[0] + "TEL:" + Tel2 + ";";
             }
             if (!string.IsNullOrEmpty(Tel3))
             {
-                array[0] = array[0] + "TEL:" + Tel3 + ";";
+                mecard[0] = mecard[0] + "TEL:" + Tel3 + ";";
             }
             if (!string.IsNullOrEmpty(Tel4))
             {
-                array[0] = array[0] + "TEL:" + Tel4 + ";";
+                mecard[0] = mecard[0] + "TEL:" + Tel4 + ";";
             }
             if (!string.IsNullOrEmpty(Email))
             {
-                array[0] = array[0] + "EMAIL:" + Email + ";";
+                mecard[0] = mecard[0] + "EMAIL:" + Email + ";";
             }
             if (!string.IsNullOrEmpty(Url))
             {
-                array[0] = array[0] + "URL:" + Url + ";";
+                mecard[0] = mecard[0] + "URL:" + Url + ";";
             }
-            return array[0];
+            return mecard[0];
         }
 
         /// <summary>
