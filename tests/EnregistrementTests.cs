@@ -79,6 +79,9 @@ namespace PelteLix.Tests
                 Fenetres.Champ<TextBox>(frm, "textBox3").Text = "CD";
                 Fenetres.Champ<TextBox>(frm, "textBox4").Text = "EF";
                 Fenetres.Champ<CheckBox>(frm, "chkDemarrage").Checked = nePlusAfficher;
+                // Show() installed the WinForms context, to which Mono's HTTP client posts its continuations:
+                // the synchronous service call holds this thread and would wait out its one-minute timeout.
+                SynchronizationContext.SetSynchronizationContext(null);
                 return Fenetres.Fermer(Fenetres.Champ<Button>(frm, "btEnreg").PerformClick, frm);
             }
         }
